@@ -103,7 +103,6 @@ namespace CALROLIN
                 SQLiteConnectionStringBuilder strbuilder = new SQLiteConnectionStringBuilder();
                 // This must point to the same file that CheckDatabaseFile creates.
                 strbuilder.DataSource = string.Format("{0}\\CALROLIN\\data\\data.db", System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
-                strbuilder.Password = "YOUR_DB_PASSWORD";
                 return strbuilder.ToString();
             }
         }

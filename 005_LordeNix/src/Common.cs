@@ -31,7 +31,6 @@ namespace LordeNix
                     // The database file sits under the all-users application data folder, not
                     // under the application path.
                     sb.DataSource = string.Format("{0}\\CALROLIN\\data\\data.db", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
-                    sb.Password = "DB_PASSWORD_PLACEHOLDER";
                     _connectString = sb.ToString();
                 }
                 return _connectString;
@@ -57,7 +56,7 @@ namespace LordeNix
             // p2 must match the MD5 hex digest of p10 wrapped by the key on both sides.
             // HashPasswordForStoringInConfigFile produces upper-case hex, so a lower-case digest
             // is rejected.
-            if (p2.CompareTo(FormsAuthentication.HashPasswordForStoringInConfigFile("AUTH_KEY_PLACEHOLDER" + p10 + "AUTH_KEY_PLACEHOLDER", "MD5")) != 0)
+            if (p2.CompareTo(FormsAuthentication.HashPasswordForStoringInConfigFile("YOUR_AUTH_SALT" + p10 + "YOUR_AUTH_SALT", "MD5")) != 0)
                 return false;
             // Setting _authKey is what unlocks ConnectString, TimeChecked and IsTrial.
             _authKey = "AUTH_KEY_PLACEHOLDER";
@@ -114,16 +113,16 @@ namespace LordeNix
             return -1;
         }
         static char[][] keyMap = new char[][] {
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
-            new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' },
+            new char[]{'f', '3', '7', 'b', 'z', 'A', 'X', '0', 'q', '8'},
+            new char[]{'z', 'e', '8', 'L', 'c', '0', '2', 'p', 'm', 'n'},
+            new char[]{'0', '5', '7', '$', 'b', 's', 'y', 'u', 'o', 'w'},
+            new char[]{'1', 'a', '2', 'b', '3', '*', '4', 'd', '5', 'e'},
+            new char[]{'b', '0', 'c', '&', '8', 'i', '#', 'j', 'k', 'l'},
+            new char[]{'w', 'r', 't', '3', '6', '9', 'z', 'c', 'x', 'd'},
+            new char[]{'9', 'h', '7', 'n', '5', '2', 'x', 'l', 'Q', 'A'},
+            new char[]{'r', 'b', '2', '4', 'z', 'g', 'h', 'w', 'y', 'c'},
+            new char[]{'h', 'e', 'l', '0', 'w', 'r', 'd', '!', '#', 'v'},
+            new char[]{'*', '7', '&', '@', 'd', '9', '5', 'v', 'E', 'P'},
 
         };
         /// <summary>

@@ -111,7 +111,7 @@ namespace LordeNix.UI
                 return;
             }
 
-            Form frm = module.GetModuleForm("MODULE_KEY_PLACEHOLDER");
+            Form frm = module.GetModuleForm("MODULE_AUTH_KEY_PLACEHOLDER");
             // The module form opens maximized as an MDI child of this form's own MDI parent.
             frm.MdiParent = this.MdiParent;
             frm.WindowState = FormWindowState.Maximized;
