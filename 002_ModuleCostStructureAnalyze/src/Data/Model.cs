@@ -65,4 +65,31 @@ namespace ModuleCostStructureAnalyze.Data
         #endregion
     }
 
+    /// <summary>
+    /// 成本项目中一种纳税人类型的税率及其成本占比
+    /// </summary>
+    public class AnalyzeInputTaxpayerTaxrate
+    {
+        private TaxpayerTaxrateObject _taxpayerTaxrate = null;
+        private decimal _percent = 0;
+
+        public AnalyzeInputTaxpayerTaxrate(TaxpayerTaxrateObject taxpayerTaxrate, decimal percent)
+        {
+            _taxpayerTaxrate = taxpayerTaxrate;
+            _percent = percent;
+        }
+
+        public TaxpayerTaxrateObject TaxpayerTaxrate
+        {
+            get { return _taxpayerTaxrate; }
+        }
+        /// <summary>
+        /// 成本占比（小数）
+        /// </summary>
+        public decimal Percent
+        {
+            get { return _percent; }
+            set { _percent = value; }
+        }
+    }
 }

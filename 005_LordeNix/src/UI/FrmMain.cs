@@ -30,7 +30,7 @@ namespace LordeNix.UI
             }
             _frmModuleList = new FrmModuleList();
             _frmModuleList.MdiParent = this;
-            _frmModuleList.Dock = DockStyle.Fill;
+            _frmModuleList.WindowState = FormWindowState.Maximized;
             _frmModuleList.Show();
         }
 

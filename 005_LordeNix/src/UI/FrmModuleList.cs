@@ -116,7 +116,6 @@ namespace LordeNix.UI
             frm.MdiParent = this.MdiParent;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
-            frm.Dock = DockStyle.Fill;            
         }
      }
 }
