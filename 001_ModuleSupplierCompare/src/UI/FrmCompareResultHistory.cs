@@ -157,14 +157,14 @@ ON ITEM.compare_detail_id=DTL.id";
                     while (dr.Read())
                     {
                         int compare_detail_id = Convert.ToInt32(dr["compare_detail_id"]);
-                        int supplier_id = Convert.ToInt32(dr["DTL.supplier_id"]);
-                        string supplier_name = Convert.ToString(dr["DTL.supplier_name"]);
-                        string supplier_type = Convert.ToString(dr["DTL.supplier_type"]);
+                        int supplier_id = Convert.ToInt32(dr["supplier_id"]);
+                        string supplier_name = Convert.ToString(dr["supplier_name"]);
+                        string supplier_type = Convert.ToString(dr["supplier_type"]);
                         int item_id = Convert.ToInt32(dr["item_id"]);
-                        string taxrate_item_id = Convert.ToString(dr["ITEM.taxrate_item_id"]);
-                        string taxrate_item_offer_name = Convert.ToString(dr["ITEM.taxrate_item_offer_name"]);
-                        decimal taxrate_value = Convert.ToDecimal(dr["ITEM.taxrate_value"]);
-                        decimal offer_price = Convert.ToDecimal(dr["ITEM.offer_price"]);
+                        string taxrate_item_id = Convert.ToString(dr["taxrate_item_id"]);
+                        string taxrate_item_offer_name = Convert.ToString(dr["taxrate_item_offer_name"]);
+                        decimal taxrate_value = Convert.ToDecimal(dr["taxrate_value"]);
+                        decimal offer_price = Convert.ToDecimal(dr["offer_price"]);
 
                         // Each joined row is one supplier/tax-item pair, so rows are grouped by
                         // supplier. The lookup key is supplier_id as a string, and a supplier is
