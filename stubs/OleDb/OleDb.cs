@@ -43,7 +43,8 @@ namespace System.Data.OleDb
                     while (reader.Read())
                     {
                         object[] row = new object[reader.FieldCount];
-                        reader.GetValues(row);
+                        for (int i = 0; i < row.Length; i++)
+                            row[i] = reader.GetValue(i);
                         rows.Add(row);
                     }
                     _sheets[reader.Name] = rows;
