@@ -102,7 +102,7 @@ namespace CALROLIN.Tests
             TestData.SeedDictionary();
             CALROLINObjectDictionary<TaxrateItemObject> dic = Common.Taxrates;
             Assert.Equal(new List<string> { "p1|P||False|1|", "c1|C|p1|True|0|1=0.13;2=0.03;", "q1|Q'R||True|0|1=0.13;" }, Describe(dic));
-            Assert.Same(dic.GetItemByID("c1"), dic.GetItemByID("p1").Childs.GetItemByName("C"));
+            Assert.Same(dic.GetItemByID("c1"), dic.GetItemByID("p1").Childs.GetItemByName("P-C"));
         }
 
         [Fact]
@@ -126,18 +126,14 @@ namespace CALROLIN.Tests
             File.Delete(file);
         }
 
-        [Fact]
-        public void ImportReadsTheSheetIntoItemsRatesAndLevels()
+        /// <summary>
+        /// Writes the rows into the sheet "taxrate" of a new .xls file and imports it.
+        /// </summary>
+        static void Import(params object[][] rows)
         {
-            TestData.Fresh();
             string file = Path.GetTempFileName() + ".xls";
             HSSFWorkbook book = new HSSFWorkbook();
             ISheet sheet = book.CreateSheet("taxrate");
-            object[][] rows = {
-                new object[] { "税目", "细目1", "一般纳税人", "小规模纳税人" },
-                new object[] { "交通运输", "陆路运输", 0.11, 0.03 },
-                new object[] { "交通运输", "陆路运输", 0.17, 0.05 },
-                new object[] { "现代服务", "", 0.06, "" } };
             for (int r = 0; r < rows.Length; r++)
             {
                 IRow row = sheet.CreateRow(r);
@@ -154,10 +150,20 @@ namespace CALROLIN.Tests
             TestData.SetField(import, "_srcFileName", file);
             TestData.Call(import, "ThreadProc");
             File.Delete(file);
+        }
+
+        [Fact]
+        public void ImportReadsTheSheetIntoItemsRatesAndLevels()
+        {
+            TestData.Fresh();
+            Import(new object[] { "税目", "细目1", "一般纳税人", "小规模纳税人" },
+                new object[] { "交通运输", "陆路运输", 0.11, 0.03 },
+                new object[] { "交通运输", "陆路运输", 0.17, 0.05 },
+                new object[] { "现代服务", "", 0.06, "" });
 
             Common.Taxrates = null;
             TaxrateItemObject transport = Common.Taxrates.GetItemByID(TaxrateItemObject.GenerateID("交通运输"));
-            TaxrateItemObject road = transport.Childs.GetItemByName("陆路运输");
+            TaxrateItemObject road = transport.Childs.GetItemByName("交通运输-陆路运输");
             TaxrateItemObject service = Common.Taxrates.GetItemByID(TaxrateItemObject.GenerateID("现代服务"));
             Assert.Equal(3, Common.Taxrates.Count);
             Assert.False(transport.IsLeafItem);
@@ -168,6 +174,39 @@ namespace CALROLIN.Tests
             Assert.Equal(1, service.Taxrates.Count);
             Assert.Equal(3L, TestData.Scalar("SELECT count(*) FROM app_dic_taxrate_level WHERE taxrate_level_id IN (11, 3, 6)"));
             Assert.Equal(2L, TestData.Scalar("SELECT count(*) FROM sqlite_master WHERE name LIKE 'importbak_%'"));
+        }
+
+        [Fact]
+        public void SameShowNameUnderTwoParentsKeepsItsRatesAndCostItemsAfterARestart()
+        {
+            TestData.Fresh();
+            Import(new object[] { "税目", "细目1", "细目2", "一般纳税人", "小规模纳税人" },
+                new object[] { "交通运输", "其他", "", 0.09, 0.03 },
+                new object[] { "现代服务", "其他", "", 0.06, 0.03 },
+                new object[] { "现代服务", "研发技术", "软件开发", 0.06, 0.03 },
+                new object[] { "现代服务", "研发技术", "技术咨询", 0.06, 0.03 },
+                new object[] { "现代服务", "研发技术", "软件开发", 0.17, 0.05 });
+            string serviceOtherID = TaxrateItemObject.GenerateID("现代服务-其他");
+            TestData.Scalar("INSERT INTO app_cfg_cost_item (cost_item_name, taxrate_item_id) VALUES ('设计费', @p0)", serviceOtherID);
+
+            // A restart: every cache is read again from the data file.
+            Common.Taxrates = null;
+            Common.CostItems = null;
+            Common.TaxrateLevels = null;
+            Assert.Equal(7, Common.Taxrates.Count);
+            TaxrateItemObject transportOther = Common.Taxrates.GetItemByID(TaxrateItemObject.GenerateID("交通运输-其他"));
+            TaxrateItemObject serviceOther = Common.Taxrates.GetItemByID(serviceOtherID);
+            Assert.Equal("其他", serviceOther.TaxrateItemShowName);
+            Assert.Equal(0.09m, transportOther.Taxrates.GetItemByName("一般纳税人").TaxrateLevel.TaxrateLevelValue);
+            Assert.Equal(0.06m, serviceOther.Taxrates.GetItemByName("一般纳税人").TaxrateLevel.TaxrateLevelValue);
+            Assert.Equal(2, Common.Taxrates.GetItemByID(TaxrateItemObject.GenerateID("现代服务")).Childs.Count);
+
+            CostItemObject costItem = Common.CostItems.GetItemByName("设计费");
+            Assert.Same(serviceOther, costItem.TaxrateItem);
+            Assert.Equal(0.03m, costItem.TaxrateItem.Taxrates.GetItemByName("小规模纳税人").TaxrateLevel.TaxrateLevelValue);
+
+            Assert.Equal(1L, TestData.Scalar("SELECT count(*) FROM app_dic_taxrate_item WHERE taxrate_item_name='现代服务-研发技术'"));
+            Assert.Equal(8L, TestData.Scalar("SELECT count(*) FROM app_dic_taxrate"));
         }
     }
 

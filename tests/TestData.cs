@@ -55,12 +55,18 @@ namespace CALROLIN.Tests
             Common.TaxpayerTypes = null;
         }
 
-        public static object Scalar(string sql)
+        /// <summary>
+        /// Runs the SQL with the values bound as @p0, @p1, ...
+        /// </summary>
+        public static object Scalar(string sql, params object[] values)
         {
             using (SQLiteConnection conn = new SQLiteConnection(Common.ConnectString))
             {
                 conn.Open();
-                return new SQLiteCommand(sql, conn).ExecuteScalar();
+                SQLiteCommand command = new SQLiteCommand(sql, conn);
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
             }
         }
 

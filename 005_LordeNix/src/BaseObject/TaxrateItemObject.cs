@@ -27,7 +27,7 @@ namespace LordeNix.BaseObject
         private CALROLINObjectDictionary<TaxpayerTaxrateObject> _taxrates = new CALROLINObjectDictionary<TaxpayerTaxrateObject>();
 
         /// <summary>
-        /// 构造函数：ID为税目ID，名称为显示名称
+        /// 构造函数：ID为税目ID，名称为税目全称（唯一），显示名称另存
         /// </summary>
         /// <param name="taxrateItemID">税目ID</param>
         /// <param name="taxrateItemName">税目全称（各级以"-"连接）</param>
@@ -35,7 +35,7 @@ namespace LordeNix.BaseObject
         /// <param name="isLeafItem">是否是末级税目</param>
         /// <param name="parentTaxrateItemID">上级税目ID</param>
         public TaxrateItemObject(string taxrateItemID, string taxrateItemName, string taxrateItemShowName, bool isLeafItem, string parentTaxrateItemID)
-            : base(taxrateItemID, taxrateItemShowName)
+            : base(taxrateItemID, taxrateItemName)
         {
             _taxrateItemShowName = taxrateItemShowName;
             _isLeafItem = isLeafItem;

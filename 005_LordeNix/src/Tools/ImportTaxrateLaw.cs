@@ -208,12 +208,12 @@ namespace LordeNix.Tools
 
                         #region 将科目体系导入到库中
                         // An empty parent ID yields null. Top-level items are then matched by full
-                        // name, and deeper items by show name under their parent.
+                        // name, and deeper items by full name under their parent.
                         TaxrateItemObject parentTaxrateItem = GetTaxrateItemByID(taxrateItemDic, parentTaxrateItemID);
                         TaxrateItemObject taxrateItem = null;
 
                         if (null == parentTaxrateItem) taxrateItem = GetTaxrateItemByName(taxrateItemDic, taxrateItemName);
-                        else taxrateItem = GetTaxrateItemAtParent(taxrateItemDic, parentTaxrateItem, taxrateItemFld[iFld]);
+                        else taxrateItem = GetTaxrateItemAtParent(taxrateItemDic, parentTaxrateItem, taxrateItemName);
                         // An item that already exists is reused: its ID feeds the next level, and
                         // no row or rates are added for it. A row that repeats an imported path
                         // therefore adds no rates.
