@@ -151,6 +151,7 @@ namespace LordeNix.UI
                 FrmManageCostItem frmCostItem = new FrmManageCostItem(costItems);
                 frmCostItem.ShowDialog();
             }
+            this.LoadTaxrateDic();
         }
 
         /// <summary>
