@@ -113,6 +113,15 @@ namespace CALROLIN.Tests
             List<string> before = Describe(Common.Taxrates);
             string file = Path.GetTempFileName();
 
+            // A file naming tables that are not there fails after the live tables' renames: they
+            // are rolled back.
+            File.WriteAllLines(file, new[] { "update_missing_item", "update_missing", "13_0.13" });
+            UpdateTaxrateDic failed = new UpdateTaxrateDic();
+            TestData.SetField(failed, "_srcFileName", file);
+            TestData.Call(failed, "ThreadProc");
+            Assert.Equal(3L, TestData.Scalar("SELECT count(*) FROM app_dic_taxrate"));
+            Assert.Equal(3L, TestData.Scalar("SELECT count(*) FROM app_dic_taxrate_item"));
+
             ExportTaxrateDic export = new ExportTaxrateDic();
             TestData.SetField(export, "_destFileName", file);
             TestData.Call(export, "ThreadProc");
@@ -177,6 +186,28 @@ namespace CALROLIN.Tests
         }
 
         [Fact]
+        public void RatesBelowOnePercentKeepTheirOwnLevels()
+        {
+            TestData.Fresh();
+            Import(new object[] { "税目", "一般纳税人" },
+                new object[] { "产权转移书据", 0.0005 },
+                new object[] { "购销合同", 0.001 },
+                new object[] { "运输", 0.03 });
+
+            Common.Taxrates = null;
+            Common.TaxrateLevels = null;
+            foreach (string name in new[] { "产权转移书据", "购销合同", "运输" })
+            {
+                TaxrateItemObject item = Common.Taxrates.GetItemByID(TaxrateItemObject.GenerateID(name));
+                Assert.Equal(name, item.TaxrateItemShowName);
+                Assert.Equal(Convert.ToDecimal(TestData.Scalar("SELECT taxrate_value FROM app_dic_taxrate WHERE taxrate_item_id=@p0", item.TaxrateItemID)),
+                    item.Taxrates.GetItemByName("一般纳税人").TaxrateLevel.TaxrateLevelValue);
+            }
+            Assert.Equal(0.001, TestData.Scalar("SELECT taxrate_value FROM app_dic_taxrate WHERE taxrate_item_id=@p0", TaxrateItemObject.GenerateID("购销合同")));
+            Assert.Equal(3L, TestData.Scalar("SELECT count(*) FROM app_dic_taxrate_level WHERE taxrate_level_id IN (-500, -1000, 3)"));
+        }
+
+        [Fact]
         public void SameShowNameUnderTwoParentsKeepsItsRatesAndCostItemsAfterARestart()
         {
             TestData.Fresh();
@@ -207,6 +238,22 @@ namespace CALROLIN.Tests
 
             Assert.Equal(1L, TestData.Scalar("SELECT count(*) FROM app_dic_taxrate_item WHERE taxrate_item_name='现代服务-研发技术'"));
             Assert.Equal(8L, TestData.Scalar("SELECT count(*) FROM app_dic_taxrate"));
+        }
+    }
+
+    public class LogTests
+    {
+        [Fact]
+        public void ALogStartsBesideAFileWithoutADateInItsName()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "calrolin-log-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "app_readme_1.log"), "");
+
+            Log.CreateLog(folder, "app", 15, 0, 0).logAdd("test", "started");
+            Assert.Contains("started", File.ReadAllText(Path.Combine(folder, "app_" + DateTime.Now.ToString("yyyyMMdd") + ".log")));
+            Assert.True(File.Exists(Path.Combine(folder, "app_readme_1.log")));
+            Directory.Delete(folder, true);
         }
     }
 

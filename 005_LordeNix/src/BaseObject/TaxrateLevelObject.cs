@@ -22,10 +22,10 @@ namespace LordeNix.BaseObject
         /// <param name="taxrateLevelID"></param>
         /// <param name="taxrateLevelValue"></param>
         public TaxrateLevelObject(int taxrateLevelID, decimal taxrateLevelValue)
-            : base(System.Convert.ToString(taxrateLevelID), taxrateLevelValue.ToString("P00"))
+            : base(System.Convert.ToString(taxrateLevelID), taxrateLevelValue.ToString("0.##########%"))
         {
-            // The base also receives the ID as text and the value formatted with "P00", a whole
-            // percent in the current culture, e.g. 0.17 -> "17%".
+            // The base also receives the ID as text and the value as a percent that keeps its
+            // decimals, e.g. 0.17 -> "17%" and 0.0005 -> "0.05%", so two levels never share a name.
             _taxrateLevelID = taxrateLevelID;
             _taxrateLevelValue = taxrateLevelValue;
         }

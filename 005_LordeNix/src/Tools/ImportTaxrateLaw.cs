@@ -289,10 +289,11 @@ namespace LordeNix.Tools
                             TaxrateLevelObject taxrateLevel = null;
                             try
                             {
-                                // "P00" formats a percent with no decimals, so 0.17 becomes 17
-                                // with a percent sign in the current culture's layout. A level
-                                // that is not found throws, and the catch turns that into null.
-                                taxrateLevel = taxrateLevelDic.GetItemByName(taxrateValue.ToString("P00"));
+                                // A level's name is its percent with all its decimals (see
+                                // TaxrateLevelObject), so 0.0005 does not find the 0.001 level.
+                                // A level that is not found throws, and the catch turns that
+                                // into null.
+                                taxrateLevel = taxrateLevelDic.GetItemByName(taxrateValue.ToString("0.##########%"));
                             }
                             catch
                             {
@@ -301,10 +302,10 @@ namespace LordeNix.Tools
                             if (null == taxrateLevel)
                             {
                                 decimal value = Convert.ToDecimal( taxrateValueString);
-                                // The new level ID is the value times 100, rounded to even.
-                                // Example: 0.17 gives 17, and 0.175 gives 17.5, which rounds to
-                                // 18.
-                                taxrateLevel = new TaxrateLevelObject(Convert.ToInt32(value * 100), value);
+                                // The new level ID is the whole percent, e.g. 0.17 gives 17. A
+                                // percent with decimals gets its value in millionths, negated
+                                // so it never takes a whole percent's ID: 0.0005 gives -500.
+                                taxrateLevel = new TaxrateLevelObject(value * 100 % 1 == 0 ? Convert.ToInt32(value * 100) : -Convert.ToInt32(value * 1000000), value);
                                 // This goes into the live level table, not a temp table, so a
                                 // level added here stays even if the import later fails.
                                 command.CommandText = string.Format("INSERT INTO app_dic_taxrate_level (taxrate_level_id, talrate_level_value) VALUES ({0}, {1})",

@@ -31,6 +31,9 @@ namespace LordeNix.Tools {
   
         private object _lockObject = null;
 
+        // Synchronized: one thread at a time looks up and adds, so each path and header gets one
+        // instance.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public static Log CreateLog(string LogPath, string LogFileHeader, int LogFileALiveDays, int LogFileLevel, int LogMaxSize) {
             // The key joins path and header. A later call with the same pair gets the existing
             // instance, and its other arguments are ignored.
@@ -213,12 +216,18 @@ namespace LordeNix.Tools {
                 return false;
             //è·åæéï¿½?
             string logDate = logFileName.Substring(_logFileHeader.Length + 1,8);
-            // Convert.ToInt32 throws when a file that starts with the header has no digits in the
-            // date position.
-            int year = Convert.ToInt32(logDate.Substring(0,4));
-            int month = Convert.ToInt32(logDate.Substring(4,2));
-            int day = Convert.ToInt32(logDate.Substring(6,2));
-            DateTime logFileDate = new DateTime(year, month, day);
+            DateTime logFileDate;
+            // A file that starts with the header but has no date in the date position is not
+            // one of these logs, and is kept.
+            try {
+                int year = Convert.ToInt32(logDate.Substring(0,4));
+                int month = Convert.ToInt32(logDate.Substring(4,2));
+                int day = Convert.ToInt32(logDate.Substring(6,2));
+                logFileDate = new DateTime(year, month, day);
+            }
+            catch {
+                return false;
+            }
             //æ¯è¾æ¥æ
             if ((_logDate - logFileDate).Days > _logFileALiveDays)
                 return true;

@@ -68,6 +68,7 @@ namespace LordeNix.Tools
         private void ThreadProc()
         {
             SQLiteConnection cn = null;
+            SQLiteTransaction tran = null;
             FileStream aFile = null;
             try
             {
@@ -110,8 +111,10 @@ namespace LordeNix.Tools
                     cmd.ExecuteNonQuery();
                 }
 
-                //修改表名
+                //修改表名，在一个事务中：任何一步失败都回滚，原字典表保持不变
                 WriteLog("正在替换字典......");
+                tran = cn.BeginTransaction();
+                cmd.Transaction = tran;
                 string ptime = time.Replace("-", "").Replace(" ", "").Replace(":", "");
                 cmd.CommandText = String.Format("ALTER TABLE app_dic_taxrate RENAME TO updatebak_app_dic_taxrate_{0}", ptime);
                 cmd.ExecuteNonQuery();
@@ -123,6 +126,7 @@ namespace LordeNix.Tools
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = String.Format("INSERT INTO app_log_update_taxrate (updateTime) VALUES ('{0}')", time);
                 cmd.ExecuteNonQuery();
+                tran.Commit();
                 //重新初始化数据
                 Common.CostItems = null;
                 Common.Taxrates = null;
@@ -135,6 +139,12 @@ namespace LordeNix.Tools
             }
             finally
             {
+                // 未提交的事务在此回滚
+                if (null != tran)
+                {
+                    tran.Dispose();
+                    tran = null;
+                }
                 if (null != cn)
                 {
                     cn.Close();

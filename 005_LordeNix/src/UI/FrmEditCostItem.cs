@@ -48,6 +48,7 @@ namespace LordeNix.UI
                 _taxrateItem = frmSelectTaxrateDic.SelectedTaxrateItem;
                 ShowTaxrateItem();
             }
+            frmSelectTaxrateDic.Dispose();
         }
         private void ShowTaxrateItem()
         {
