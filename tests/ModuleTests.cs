@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Windows.Forms;
 using LordeNix;
 using LordeNix.BaseObject;
 using ModuleCostStructureAnalyze.Data;
 using ModuleCostStructureAnalyze.UI;
 using ModuleSupplierCompare.BaseObject;
 using ModuleSupplierCompare.Compare;
+using ModuleSupplierCompare.UI;
 using Xunit;
 
 namespace CALROLIN.Tests
@@ -107,6 +109,67 @@ namespace CALROLIN.Tests
             }
             Assert.Equal(Math.Round(process.AnalyzeResult.InputTax, 6), Math.Round(read.InputTax, 6));
             Assert.Equal(Describe(process.AnalyzeResult), Describe(read));
+        }
+    }
+
+    public class CostStructureFormTests
+    {
+        static List<string> Percents(DataGridView grid)
+        {
+            List<string> cells = new List<string>();
+            foreach (DataGridViewRow row in grid.Rows)
+                cells.Add(Convert.ToString(row.Cells[1].Value));
+            return cells;
+        }
+
+        /// <summary>
+        /// Cost items a and b on P-C (two taxpayer rates), c on Q'R (one rate).
+        /// </summary>
+        static void SeedCostItems()
+        {
+            TestData.Fresh();
+            TestData.SeedDictionary();
+            TestData.Scalar("INSERT INTO app_cfg_cost_item (cost_item_name, taxrate_item_id) VALUES ('a', 'c1'), ('b', 'c1'), ('c', 'q1')");
+        }
+
+        [Fact]
+        public void TheCostGridSplitsEvenlyAndTakesTypedPercents()
+        {
+            SeedCostItems();
+            using (FrmCostStructureAnalyze form = new FrmCostStructureAnalyze())
+            {
+                TestData.Call(form, "LoadCostItems");
+                TestData.Call(form, "Reset");
+                DataGridView grid = (DataGridView)form.Controls.Find("dataGridViewCostStructure", true)[0];
+                string third = 0.33m.ToString("P00"), last = 0.34m.ToString("P00");
+                Assert.Equal(new List<string> { third, third, last, "100%" }, Percents(grid));
+
+                // A single digit is that percent; text that is no number becomes 0%.
+                grid.Rows[0].Cells[1].Value = "5";
+                TestData.Call(form, "dataGridViewCostStructure_CellEndEdit", null, new DataGridViewCellEventArgs(1, 0));
+                grid.Rows[1].Cells[1].Value = "abc%";
+                TestData.Call(form, "dataGridViewCostStructure_CellEndEdit", null, new DataGridViewCellEventArgs(1, 1));
+                Assert.Equal(new List<string> { "5%", "0%", last, "39%" }, Percents(grid));
+            }
+        }
+
+        [Fact]
+        public void TheTaxpayerSplitTurnsTextIntoZeroAndCountsTheTotalAgain()
+        {
+            SeedCostItems();
+            using (FrmTaxpayerPercent dialog = new FrmTaxpayerPercent())
+            {
+                dialog.CostItem = Common.CostItems.GetItemByName("a");
+                dialog.AnalyzeInputTaxpayerTaxrates = new List<AnalyzeInputTaxpayerTaxrate>();
+                foreach (TaxpayerTaxrateObject taxrate in dialog.CostItem.TaxrateItem.Taxrates)
+                    dialog.AnalyzeInputTaxpayerTaxrates.Add(new AnalyzeInputTaxpayerTaxrate(taxrate, 0.5m));
+                TestData.Call(dialog, "FrmTaxpayerPercent_Load", null, EventArgs.Empty);
+                DataGridView grid = (DataGridView)dialog.Controls.Find("dataGridViewTaxpayer", true)[0];
+
+                grid.Rows[0].Cells[1].Value = "xy";
+                TestData.Call(dialog, "dataGridViewTaxpayer_CellEndEdit", null, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(new List<string> { "0%", 0.5m.ToString("P00"), "50%" }, Percents(grid));
+            }
         }
     }
 

@@ -129,15 +129,16 @@ namespace ModuleCostStructureAnalyze.UI
                 return;
 
             SQLiteConnection conn = null;
+            AnalyzeResultRecord record = null;
 
             try
             {
                 DataGridViewRow row = dataGridViewAnalyzeResult.SelectedRows[0];
 
-                AnalyzeResultRecord record = (AnalyzeResultRecord)row.Tag;
+                record = (AnalyzeResultRecord)row.Tag;
 
                 // Detail rows are fetched once per record and cached on it; later double-clicks
-                // reuse them without opening a connection.
+                // reuse them without opening a connection. A failed fetch drops the rows it read.
                 if (record.analyzeResult.Rows.Count < 1)
                 {
                     conn = new SQLiteConnection(LordeNix.Common.ConnectString);
@@ -169,12 +170,13 @@ namespace ModuleCostStructureAnalyze.UI
 
                 // The form is built from the cached AnalyzeResult itself, so it sees the same row
                 // collection this form holds.
-                FrmAnalyzeResult frm = new FrmAnalyzeResult(record.analyzeResult);
-
-                frm.ShowDialog();
+                using (FrmAnalyzeResult frm = new FrmAnalyzeResult(record.analyzeResult))
+                    frm.ShowDialog();
             }
             catch (Exception err)
             {
+                if (null != record)
+                    record.analyzeResult.Rows.Clear();
                 MessageBox.Show(err.Message, "错误");
             }
             finally

@@ -140,8 +140,8 @@ namespace ModuleCostStructureAnalyze.UI
             textBoxTaxrate.Value = 0;
             textBoxPretaxrate.Value = 0;
 
-            // Leaves out the total row. With 3 cost items each row shows 0.33 formatted as "33%".
-            // With exactly one item that row gets 100%.
+            // Leaves out the total row. As in LoadCostItems, the last item takes what is left, so
+            // 3 cost items show 33%, 33% and 34%. With exactly one item that row gets 100%.
             int count = dataGridViewCostStructure.Rows.Count - 1;
             decimal defaultPercent = 0;
 
@@ -169,7 +169,9 @@ namespace ModuleCostStructureAnalyze.UI
                     else value = defaultPercent;
 
                     row.Cells["colCostPercent"].Value = value.ToString("P00");
-           
+
+                    minPercent -= defaultPercent;
+                    count--;
             }
                 
         }
@@ -216,8 +218,8 @@ namespace ModuleCostStructureAnalyze.UI
                 DataGridViewCell cell = dataGridViewCostStructure.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 string value = Convert.ToString(cell.Value);
 
-                // Any single character, a lone digit included, becomes "0%".
-                if (value.Length <= 1)
+                // An empty cell counts as 0%.
+                if (value.Length < 1)
                 {
                     value = "0%";
                 }
@@ -230,9 +232,11 @@ namespace ModuleCostStructureAnalyze.UI
                 string newV = value.Substring(0, value.Length-1);
                 decimal tempV = 0;
 
+                // Text that is not a number is stored as 0%.
                 if(decimal.TryParse(newV, out tempV) == false)
                 {
                     value = "0%";
+                    newV = "0";
                 }
 
                 if (decimal.TryParse(newV, out tempV) == false)

@@ -98,7 +98,10 @@ namespace ModuleCostStructureAnalyze.UI
                 decimal value = 0;
                 // Text that is not a number is stored as 0%.
                 if (!decimal.TryParse(str, out value))
+                {
                     cellValue = "0%";
+                    str = "0";
+                }
 
                 if (!decimal.TryParse(str, out value))
                     return;
@@ -136,6 +139,7 @@ namespace ModuleCostStructureAnalyze.UI
             if (null == CostItem || null == AnalyzeInputTaxpayerTaxrates)
             {
                 this.DialogResult = DialogResult.Cancel;
+                return;
             }
 
             decimal all = 0;
