@@ -210,6 +210,12 @@ namespace CALROLIN.Tests
             Assert.Equal("C", result.Best.SupplierName);
             Assert.Equal(-5.48m, result.Items.GetItemByName("A").OfferAdjust);
             Assert.Equal(-6.17m, result.Items.GetItemByName("B").OfferAdjust);
+
+            // Compared again after C's price rises: A is best now and keeps no adjustment.
+            result.Items.GetItemByName("C").TaxrateItemOffer.OfferPrice = 200;
+            Assert.True(result.Compare());
+            Assert.Equal("A", result.Best.SupplierName);
+            Assert.Equal(0m, result.Items.GetItemByName("A").OfferAdjust);
         }
 
         [Fact]
@@ -224,34 +230,28 @@ namespace CALROLIN.Tests
         }
 
         [Fact]
-        public void SavedComparisonReadsBackAsTheHistoryReadsIt()
+        public void SavedComparisonReadsBackThroughTheHistory()
         {
             TestData.Fresh();
             Common.CurrentUser = new UserObject("2", "user", UserObject.UserType.Normal);
             CompareResult saved = Compared();
             Assert.True(CompareDatabase.InsertToDB(saved, "比价一"));
+            // A supplier whose tax item row was never written: the history's LEFT JOIN gives it nulls.
+            TestData.Scalar("INSERT INTO app_data_supplier_compare_detail (compare_id, supplier_id, supplier_name, supplier_type) VALUES (1, 4, 'D', '一般纳税人')");
 
-            CompareResult read = new CompareResult(0.25m, 0.12m);
-            using (SQLiteConnection conn = new SQLiteConnection(Common.ConnectString))
+            CompareResult read;
+            using (FrmCompareResultHistory history = new FrmCompareResultHistory())
             {
-                conn.Open();
-                SQLiteCommand cmd = new SQLiteCommand(@"SELECT DTL.id AS compare_detail_id, DTL.supplier_id, DTL.supplier_name, DTL.supplier_type,
-ITEM.id AS item_id, ITEM.taxrate_item_id, ITEM.taxrate_item_offer_name, ITEM.taxrate_value, ITEM.offer_price FROM
-(SELECT * FROM app_data_supplier_compare_detail WHERE compare_id=(SELECT id FROM app_data_supplier_compare WHERE compare_name='比价一')) DTL
-LEFT JOIN (SELECT * FROM app_data_supplier_compare_detail_taxrate_item) ITEM ON ITEM.compare_detail_id=DTL.id", conn);
-                using (SQLiteDataReader dr = cmd.ExecuteReader())
-                {
-                    while (dr.Read())
-                    {
-                        SupplierOffer o = new SupplierOffer(Convert.ToInt32(dr["supplier_id"]), Convert.ToString(dr["supplier_name"]), Convert.ToString(dr["supplier_type"]));
-                        o.TaxrateItemOffer = new TaxrateItemOffer(Convert.ToString(dr["taxrate_item_id"]), Convert.ToString(dr["taxrate_item_offer_name"]), Convert.ToDecimal(dr["taxrate_value"]));
-                        o.TaxrateItemOffer.OfferPrice = Convert.ToDecimal(dr["offer_price"]);
-                        read.AddSupplierOffer(o);
-                    }
-                }
+                TestData.Call(history, "btnSearch_Click", null, EventArgs.Empty);
+                DataGridView grid = (DataGridView)history.Controls.Find("dataGridViewCompareResult", true)[0];
+                grid.Rows[0].Selected = true;
+                TestData.CloseNextDialog();
+                TestData.Call(history, "dataGridViewCompareResult_CellDoubleClick", null, null);
+                object record = grid.Rows[0].Tag;
+                read = (CompareResult)record.GetType().GetProperty("compareResult").GetValue(record);
             }
-            read.Compare();
             Assert.Equal(3, read.Items.Count);
+            Assert.Equal("C", read.Best.SupplierName);
             foreach (SupplierOffer o in saved.Items)
             {
                 SupplierOffer r = read.Items.GetItemByID(o.ID);

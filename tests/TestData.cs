@@ -37,6 +37,28 @@ namespace CALROLIN.Tests
         }
 
         /// <summary>
+        /// Closes the next modal dialog (a window or a message box) that the call after this one
+        /// opens, as the user's click on its close box would.
+        /// </summary>
+        public static void CloseNextDialog()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (!form.Modal)
+                        continue;
+                    timer.Dispose();
+                    form.Close();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
         /// A fresh data file from base.res, behind the launcher's hand-over, with empty caches.
         /// </summary>
         public static void Fresh()

@@ -98,11 +98,14 @@ namespace ModuleSupplierCompare.Compare
             {
                 foreach (SupplierOffer supplierOffer in _supplierList)
                 {
+                    // An earlier Compare's adjustment is cleared first, so the best offer and
+                    // offers with no price end with 0.
+                    if (null != supplierOffer.TaxrateItemOffer)
+                        supplierOffer.TaxrateItemOffer.OfferAdjust = 0;
+
                     if (supplierOffer == _bestObject)
                         continue;
 
-                    // Offers with no tax item or no price keep their previous OfferAdjust. The
-                    // best offer's OfferAdjust is never set here.
                     if (null == supplierOffer.TaxrateItemOffer || supplierOffer.TaxrateItemOffer.OfferPrice <= 0)
                         continue;
 

@@ -160,6 +160,10 @@ ON ITEM.compare_detail_id=DTL.id";
                         int supplier_id = Convert.ToInt32(dr["supplier_id"]);
                         string supplier_name = Convert.ToString(dr["supplier_name"]);
                         string supplier_type = Convert.ToString(dr["supplier_type"]);
+                        // A supplier saved without a tax item row gets nulls in every ITEM column
+                        // of the LEFT JOIN. It has no offer to compare, so it is left out.
+                        if (dr["item_id"] is DBNull)
+                            continue;
                         int item_id = Convert.ToInt32(dr["item_id"]);
                         string taxrate_item_id = Convert.ToString(dr["taxrate_item_id"]);
                         string taxrate_item_offer_name = Convert.ToString(dr["taxrate_item_offer_name"]);
@@ -185,8 +189,8 @@ ON ITEM.compare_detail_id=DTL.id";
                     dr.Close();
                 }
 
-                FrmSupplierOfferDetail frm = new FrmSupplierOfferDetail(r.compareResult);
-                frm.ShowDialog();
+                using (FrmSupplierOfferDetail frm = new FrmSupplierOfferDetail(r.compareResult))
+                    frm.ShowDialog();
 
             }
             catch (System.Exception ex)
