@@ -90,7 +90,7 @@ namespace CALROLIN.Tests
                 string rates = "";
                 foreach (TaxpayerTaxrateObject rate in item.Taxrates)
                     rates += string.Format("{0}={1};", rate.TaxpayerType.TaxpayerTypeID, rate.TaxrateLevel.TaxrateLevelValue);
-                lines.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", item.TaxrateItemID, item.TaxrateItemShowName, item.ParetItemID, item.IsLeafItem, item.Childs.Count, rates));
+                lines.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", item.TaxrateItemID, item.TaxrateItemShowName, item.ParentItemID, item.IsLeafItem, item.Childs.Count, rates));
             }
             return lines;
         }
@@ -177,7 +177,7 @@ namespace CALROLIN.Tests
             Assert.Equal(3, Common.Taxrates.Count);
             Assert.False(transport.IsLeafItem);
             Assert.Equal(0, transport.Taxrates.Count);
-            Assert.Equal(transport.TaxrateItemID, road.ParetItemID);
+            Assert.Equal(transport.TaxrateItemID, road.ParentItemID);
             Assert.Equal(0.11m, road.Taxrates.GetItemByName("一般纳税人").TaxrateLevel.TaxrateLevelValue);
             Assert.Equal(0.03m, road.Taxrates.GetItemByName("小规模纳税人").TaxrateLevel.TaxrateLevelValue);
             Assert.Equal(1, service.Taxrates.Count);

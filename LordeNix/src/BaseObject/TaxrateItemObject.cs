@@ -78,7 +78,7 @@ namespace LordeNix.BaseObject
         /// <summary>
         /// 上级税目ID
         /// </summary>
-        public string ParetItemID
+        public string ParentItemID
         {
             get { return _parentTaxrateItemID; }
         }

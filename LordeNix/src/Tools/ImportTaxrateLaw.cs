@@ -113,7 +113,7 @@ namespace LordeNix.Tools
             CALROLINObjectDictionary<TaxrateLevelObject> taxrateLevelDic = Common.TaxrateLevels;
             CALROLINObjectDictionary<TaxpayerTypeObject> taxpayerTypeDic = Common.TaxpayerTypes;
             CALROLINObjectDictionary<TaxrateItemObject> taxrateItemDic = new CALROLINObjectDictionary<TaxrateItemObject>();
-            List<string> taxpayerTypeNameList = new List<string>();
+            List<string> fieldNameList = new List<string>();
             try
             {
                 connect = new SQLiteConnection(Common.ConnectString);
@@ -167,7 +167,7 @@ namespace LordeNix.Tools
                 while (reader.Read())
                 {
                     string name = Convert.ToString(reader["ColumnName"]);
-                    taxpayerTypeNameList.Add(name);
+                    fieldNameList.Add(name);
                 }
                 reader.Close();
                 #endregion
@@ -180,11 +180,11 @@ namespace LordeNix.Tools
 
                     // Convert.ToString turns a DBNull cell into "", so a blank cell ends the path
                     // just like a missing column.
-                    if (FieldExists(taxpayerTypeNameList, "税目")) taxrateItemFld[0] = Convert.ToString(xlsDataReader["税目"]).Trim();
-                    if (FieldExists(taxpayerTypeNameList, "细目1")) taxrateItemFld[1] = Convert.ToString(xlsDataReader["细目1"]).Trim ();
-                    if (FieldExists(taxpayerTypeNameList, "细目2")) taxrateItemFld[2] = Convert.ToString(xlsDataReader["细目2"]).Trim();
-                    if (FieldExists(taxpayerTypeNameList, "细目3")) taxrateItemFld[3] = Convert.ToString(xlsDataReader["细目3"]).Trim();
-                    if (FieldExists(taxpayerTypeNameList, "细目4")) taxrateItemFld[4] = Convert.ToString(xlsDataReader["细目4"]).Trim();
+                    if (FieldExists(fieldNameList, "税目")) taxrateItemFld[0] = Convert.ToString(xlsDataReader["税目"]).Trim();
+                    if (FieldExists(fieldNameList, "细目1")) taxrateItemFld[1] = Convert.ToString(xlsDataReader["细目1"]).Trim ();
+                    if (FieldExists(fieldNameList, "细目2")) taxrateItemFld[2] = Convert.ToString(xlsDataReader["细目2"]).Trim();
+                    if (FieldExists(fieldNameList, "细目3")) taxrateItemFld[3] = Convert.ToString(xlsDataReader["细目3"]).Trim();
+                    if (FieldExists(fieldNameList, "细目4")) taxrateItemFld[4] = Convert.ToString(xlsDataReader["细目4"]).Trim();
 
                     string taxrateItemName = "";
                     // The first empty level ends the path, and later levels are ignored. Example:
@@ -277,7 +277,7 @@ namespace LordeNix.Tools
                         foreach (TaxpayerTypeObject taxpayerType in Common.TaxpayerTypes)
                         {
                             string taxrateValueString = null;
-                            if (!FieldExists(taxpayerTypeNameList, taxpayerType.TaxpayerTypeName)) continue;
+                            if (!FieldExists(fieldNameList, taxpayerType.TaxpayerTypeName)) continue;
                             taxrateValueString = Convert.ToString(xlsDataReader[taxpayerType.TaxpayerTypeName]);
                             if (null != taxrateValueString && taxrateValueString.Length < 1)
                             {
@@ -301,11 +301,10 @@ namespace LordeNix.Tools
 
                             if (null == taxrateLevel)
                             {
-                                decimal value = Convert.ToDecimal( taxrateValueString);
                                 // The new level ID is the whole percent, e.g. 0.17 gives 17. A
                                 // percent with decimals gets its value in millionths, negated
                                 // so it never takes a whole percent's ID: 0.0005 gives -500.
-                                taxrateLevel = new TaxrateLevelObject(value * 100 % 1 == 0 ? Convert.ToInt32(value * 100) : -Convert.ToInt32(value * 1000000), value);
+                                taxrateLevel = new TaxrateLevelObject(taxrateValue * 100 % 1 == 0 ? Convert.ToInt32(taxrateValue * 100) : -Convert.ToInt32(taxrateValue * 1000000), taxrateValue);
                                 // This goes into the live level table, not a temp table, so a
                                 // level added here stays even if the import later fails.
                                 command.CommandText = string.Format("INSERT INTO app_dic_taxrate_level (taxrate_level_id, talrate_level_value) VALUES ({0}, {1})",
@@ -417,10 +416,10 @@ namespace LordeNix.Tools
         /// </summary>
         /// <param name="taxrateItemDic">科目字典</param>
         /// <param name="parentTaxrateItem">父科目对象</param>
-        /// <param name="taxrateItemShowName">科目显示名称</param>
+        /// <param name="taxrateItemName">科目全称</param>
         /// <returns>科目对象</returns>
         private TaxrateItemObject GetTaxrateItemAtParent(CALROLINObjectDictionary<TaxrateItemObject> taxrateItemDic, 
-            TaxrateItemObject parentTaxrateItem, string taxrateItemShowName)
+            TaxrateItemObject parentTaxrateItem, string taxrateItemName)
         {
             // Looks in the parent's children first, then in the temp table. A row found in the
             // table is cached in both the dictionary and the parent's child list. Lookup errors
@@ -428,7 +427,7 @@ namespace LordeNix.Tools
             TaxrateItemObject taxrateItem = null;
             try
             {
-                taxrateItem = parentTaxrateItem.Childs.GetItemByName(taxrateItemShowName);
+                taxrateItem = parentTaxrateItem.Childs.GetItemByName(taxrateItemName);
             }
             catch
             {
@@ -444,7 +443,7 @@ namespace LordeNix.Tools
                 sqliteCommand.CommandText = @"SELECT taxrate_item_id, taxrate_item_name, is_leaf_item 
 FROM app_dic_taxrate_item_temp WHERE parent_taxrate_item_id=@parentTaxrateItemID AND taxrate_item_name=@taxrateItemShowName";
                 sqliteCommand.Parameters.AddWithValue("@parentTaxrateItemID", parentTaxrateItem.TaxrateItemID);
-                sqliteCommand.Parameters.AddWithValue("@taxrateItemShowName", taxrateItemShowName);
+                sqliteCommand.Parameters.AddWithValue("@taxrateItemShowName", taxrateItemName);
                 sqliteReader = sqliteCommand.ExecuteReader();
                 if (sqliteReader.Read())
                 {
@@ -452,7 +451,7 @@ FROM app_dic_taxrate_item_temp WHERE parent_taxrate_item_id=@parentTaxrateItemID
                     string itemName = Convert.ToString(sqliteReader["taxrate_item_name"]);
 
                     bool isLeafItem = Convert.ToBoolean(sqliteReader["is_leaf_item"]);
-                    taxrateItem = new TaxrateItemObject(itemID, itemName, taxrateItemShowName, isLeafItem, parentTaxrateItem.TaxrateItemID);
+                    taxrateItem = new TaxrateItemObject(itemID, itemName, taxrateItemName, isLeafItem, parentTaxrateItem.TaxrateItemID);
                     taxrateItemDic.Add(taxrateItem);
                     parentTaxrateItem.Childs.Add(taxrateItem);
                 }

@@ -85,7 +85,7 @@ namespace LordeNix.UI
             {
                 foreach (TaxrateItemObject item in taxrateItemDic)
                 {
-                    if (item.ParetItemID == "")
+                    if (item.ParentItemID == "")
                     {
                         System.Windows.Forms.TreeNode costItemNode = new System.Windows.Forms.TreeNode(item.TaxrateItemShowName);
                         costItemNode.Tag = item;
