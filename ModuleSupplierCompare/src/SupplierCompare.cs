@@ -19,10 +19,7 @@ namespace ModuleSupplierCompare
         /// <returns></returns>
         public override Image GetModuleIcon()
         {
-            // Returns null if no resource named "SupplierCompare_48" exists; the cast does not
-            // throw on null.
-            Image image = (Image)Properties.Resources.ResourceManager.GetObject("SupplierCompare_48");
-            return image;
+            return Properties.Resources.SupplierCompare_48;
         }
 
         /// <summary>

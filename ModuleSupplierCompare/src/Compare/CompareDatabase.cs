@@ -49,28 +49,26 @@ namespace ModuleSupplierCompare.Compare
                     //添加供应商
                     foreach (SupplierOffer supplierOffer in compareResult.Items)
                     {
-                        // cmd3 and cmd2 refer to the same command as cmd, not copies. Each
-                        // statement must run before the next one replaces its text and parameters.
-                        SQLiteCommand cmd3 = cmd;
-                        cmd3.CommandText = string.Format(
+                        // Every statement runs on the one command, so each must run before the next
+                        // one replaces its text and parameters.
+                        cmd.CommandText = string.Format(
                             "INSERT INTO app_data_supplier_compare_detail (id, compare_id, supplier_id, supplier_name, supplier_type) VALUES (NULL, {0}, {1}, @supplierName, @supplierType); select last_insert_rowid();", 
                             recordID, supplierOffer.SupplierID);
-                        cmd3.Parameters.Clear();
-                        cmd3.Parameters.AddWithValue("@supplierName", supplierOffer.SupplierName ?? "");
-                        cmd3.Parameters.AddWithValue("@supplierType", supplierOffer.TaxpayerTypeName ?? "");
-                        object objID3 = cmd.ExecuteScalar();
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("@supplierName", supplierOffer.SupplierName ?? "");
+                        cmd.Parameters.AddWithValue("@supplierType", supplierOffer.TaxpayerTypeName ?? "");
+                        object objDetailID = cmd.ExecuteScalar();
                         if (null != objID && null != supplierOffer.TaxrateItemOffer)
                         {
                             // The tax item row links to both the compare record and the detail row
                             // just inserted.
-                            int recordDetailID = Convert.ToInt32(objID3);
-                            SQLiteCommand cmd2 = cmd;
-                            cmd2.CommandText = string.Format(
+                            int recordDetailID = Convert.ToInt32(objDetailID);
+                            cmd.CommandText = string.Format(
                                 "INSERT INTO app_data_supplier_compare_detail_taxrate_item  (compare_id, compare_detail_id, taxrate_item_id, taxrate_item_offer_name, taxrate_value, offer_price)  VALUES ({0}, {1}, @taxrateItemID, @taxrateItemOfferName, {2}, {3})",
                                 recordID, recordDetailID, supplierOffer.TaxrateItemOffer.TaxrateValue, supplierOffer.TaxrateItemOffer.OfferPrice);
-                            cmd2.Parameters.Clear();
-                            cmd2.Parameters.AddWithValue("@taxrateItemID", supplierOffer.TaxrateItemOffer.ID ?? "");
-                            cmd2.Parameters.AddWithValue("@taxrateItemOfferName", supplierOffer.TaxrateItemOffer.Name ?? "");
+                            cmd.Parameters.Clear();
+                            cmd.Parameters.AddWithValue("@taxrateItemID", supplierOffer.TaxrateItemOffer.ID ?? "");
+                            cmd.Parameters.AddWithValue("@taxrateItemOfferName", supplierOffer.TaxrateItemOffer.Name ?? "");
                             cmd.ExecuteNonQuery();
                         }
                     }

@@ -109,11 +109,11 @@ namespace ModuleSupplierCompare.Compare
                     if (null == supplierOffer.TaxrateItemOffer || supplierOffer.TaxrateItemOffer.OfferPrice <= 0)
                         continue;
 
-                    decimal shuildian = supplierOffer.TaxrateItemOffer.TaxrateValue;
+                    decimal taxrateValue = supplierOffer.TaxrateItemOffer.TaxrateValue;
                     decimal rate = 0;
                     // Fundout per unit of price, using the same formula as CalculateFundout. With
                     // rate 0.13, surcharge 0.12 and income tax 0.25 it is 0.7383 / 1.13 ≈ 0.6534.
-                    rate = ((shuildian + 1) - ((shuildian * (_zengZhiShuiJiFuJia + 1) + (1 - _zengZhiShuiJiFuJia * shuildian) * _qiYeSuoDeShui))) / (shuildian + 1);
+                    rate = ((taxrateValue + 1) - ((taxrateValue * (_zengZhiShuiJiFuJia + 1) + (1 - _zengZhiShuiJiFuJia * taxrateValue) * _qiYeSuoDeShui))) / (taxrateValue + 1);
                     // The price needed to match the best fundout, minus the current price. A best
                     // fundout of 60 gives 60 / 0.6534 ≈ 91.83, so an offer of 113 gets -21.17,
                     // meaning it must drop by that much.

@@ -77,7 +77,7 @@ namespace ModuleSupplierCompare.UI
                 cmd.CommandText = @"SELECT id, compare_name, compare_date, best_supplier_id, qiyesuodeshui, zengzhishuijifujia FROM 
                                                 app_data_supplier_compare WHERE user_id=@user_id AND date(compare_date, 'Localtime') >= date(@start_date, 'Localtime') AND date(compare_date, 'Localtime') <= date(@end_date, 'Localtime')";
                 // Only comparisons saved by the current user are listed.
-                cmd.Parameters.AddWithValue("@user_id", Convert.ToString(Common.CurrentUser.UserID));
+                cmd.Parameters.AddWithValue("@user_id", Common.CurrentUser.UserID);
                 // Both bounds are sent as yyyy-MM-dd and compared by calendar day in local time.
                 // Both ends are inclusive, so equal start and end dates return that whole day.
                 cmd.Parameters.AddWithValue("@start_date", dateTimePickerStart.Value.ToString("yyyy-MM-dd"));
@@ -90,8 +90,8 @@ namespace ModuleSupplierCompare.UI
                     r.compare_name = Convert.ToString(dr["compare_name"]);
                     r.compare_date = Convert.ToString(dr["compare_date"]);
                     decimal qiyesuodeshui = Convert.ToDecimal(dr["qiyesuodeshui"]);
-                    decimal zengzhishuifujia = Convert.ToDecimal(dr["zengzhishuijifujia"]);
-                    r.compareResult = new CompareResult(qiyesuodeshui, zengzhishuifujia);
+                    decimal zengzhishuijifujia = Convert.ToDecimal(dr["zengzhishuijifujia"]);
+                    r.compareResult = new CompareResult(qiyesuodeshui, zengzhishuijifujia);
                     // 添加到Grid中
                     int index = dataGridViewCompareResult.Rows.Add();
                     DataGridViewRow row = dataGridViewCompareResult.Rows[index];
@@ -100,7 +100,7 @@ namespace ModuleSupplierCompare.UI
                     // Rates are stored as fractions. "P00" multiplies by 100 with no decimals, so
                     // 0.25 shows as 25% and fractional percents are rounded.
                     row.Cells["colQiYeSuoDeShui"].Value = qiyesuodeshui.ToString("P00");
-                    row.Cells["colZengZhiShuiJiFuJia"].Value = zengzhishuifujia.ToString("P00");
+                    row.Cells["colZengZhiShuiJiFuJia"].Value = zengzhishuijifujia.ToString("P00");
                     // The double-click handler reads this record back.
                     row.Tag = r;
                 }

@@ -90,7 +90,7 @@ namespace ModuleSupplierCompare.UI
             this.Name = "FrmSelectTaxrateItem";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "选择成本项目";
-            this.Load += new System.EventHandler(this.FrmSelectCostItem_Load);
+            this.Load += new System.EventHandler(this.FrmSelectTaxrateItem_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCostItem)).EndInit();
             this.ResumeLayout(false);
 

@@ -32,7 +32,7 @@ namespace ModuleSupplierCompare.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmSelectCostItem_Load(object sender, EventArgs e)
+        private void FrmSelectTaxrateItem_Load(object sender, EventArgs e)
         {
             if (null == _supplier)
                 return;

@@ -33,7 +33,7 @@ namespace ModuleSupplierCompare.UI
             this.colOffer = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colAdjust = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colOfferAfterAdjust = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.btnExpert = new System.Windows.Forms.Button();
+            this.btnExport = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewOffer)).BeginInit();
             this.SuspendLayout();
             // 
@@ -82,15 +82,15 @@ namespace ModuleSupplierCompare.UI
             this.colOfferAfterAdjust.Name = "colOfferAfterAdjust";
             this.colOfferAfterAdjust.ReadOnly = true;
             // 
-            // btnExpert
+            // btnExport
             // 
-            this.btnExpert.Location = new System.Drawing.Point(247, 348);
-            this.btnExpert.Name = "btnExpert";
-            this.btnExpert.Size = new System.Drawing.Size(75, 23);
-            this.btnExpert.TabIndex = 2;
-            this.btnExpert.Text = "导出";
-            this.btnExpert.UseVisualStyleBackColor = true;
-            this.btnExpert.Click += new System.EventHandler(this.btnExpert_Click);
+            this.btnExport.Location = new System.Drawing.Point(247, 348);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(75, 23);
+            this.btnExport.TabIndex = 2;
+            this.btnExport.Text = "导出";
+            this.btnExport.UseVisualStyleBackColor = true;
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // FrmSupplierOfferDetail
             // 
@@ -98,7 +98,7 @@ namespace ModuleSupplierCompare.UI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(569, 383);
-            this.Controls.Add(this.btnExpert);
+            this.Controls.Add(this.btnExport);
             this.Controls.Add(this.dataGridViewOffer);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -118,6 +118,6 @@ namespace ModuleSupplierCompare.UI
         private System.Windows.Forms.DataGridViewTextBoxColumn colOffer;
         private System.Windows.Forms.DataGridViewTextBoxColumn colAdjust;
         private System.Windows.Forms.DataGridViewTextBoxColumn colOfferAfterAdjust;
-        private System.Windows.Forms.Button btnExpert;
+        private System.Windows.Forms.Button btnExport;
     }
 }

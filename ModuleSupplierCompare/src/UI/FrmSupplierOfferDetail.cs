@@ -45,7 +45,7 @@ namespace ModuleSupplierCompare.UI
             }
         }
 
-        private void btnExpert_Click(object sender, EventArgs e)
+        private void btnExport_Click(object sender, EventArgs e)
         {
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = "Execl files (*.xls)|*.xls";
