@@ -22,7 +22,7 @@ namespace ModuleCostStructureAnalyze.UI
             this.dateTimePickerStart = new System.Windows.Forms.DateTimePicker();
             this.label1 = new System.Windows.Forms.Label();
             this.colAnalyzeName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colAnalyzDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colAnalyzeDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewAnalyzeResult)).BeginInit();
             this.SuspendLayout();
             // 
@@ -33,7 +33,7 @@ namespace ModuleCostStructureAnalyze.UI
             this.dataGridViewAnalyzeResult.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewAnalyzeResult.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colAnalyzeName,
-            this.colAnalyzDate});
+            this.colAnalyzeDate});
             this.dataGridViewAnalyzeResult.Location = new System.Drawing.Point(12, 39);
             this.dataGridViewAnalyzeResult.MultiSelect = false;
             this.dataGridViewAnalyzeResult.Name = "dataGridViewAnalyzeResult";
@@ -93,11 +93,11 @@ namespace ModuleCostStructureAnalyze.UI
             this.colAnalyzeName.ReadOnly = true;
             this.colAnalyzeName.Width = 250;
             // 
-            // colAnalyzDate
+            // colAnalyzeDate
             // 
-            this.colAnalyzDate.HeaderText = "计算日期";
-            this.colAnalyzDate.Name = "colAnalyzDate";
-            this.colAnalyzDate.ReadOnly = true;
+            this.colAnalyzeDate.HeaderText = "计算日期";
+            this.colAnalyzeDate.Name = "colAnalyzeDate";
+            this.colAnalyzeDate.ReadOnly = true;
             // 
             // FrmAnalyzeResultHistory
             // 
@@ -128,6 +128,6 @@ namespace ModuleCostStructureAnalyze.UI
         private System.Windows.Forms.DateTimePicker dateTimePickerStart;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridViewTextBoxColumn colAnalyzeName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colAnalyzDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colAnalyzeDate;
     }
 }

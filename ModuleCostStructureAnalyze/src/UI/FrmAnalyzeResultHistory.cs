@@ -68,7 +68,7 @@ namespace ModuleCostStructureAnalyze.UI
                 command.CommandText = "SELECT id, analyze_name, analyze_date, outputTax, inputTax, totalCostNoTax, businessTaxrate FROM app_data_cost_structure_analyze WHERE user_id=@userId AND date(analyze_date, 'Localtime') >= date(@startDate, 'Localtime') AND date(analyze_date, 'Localtime') <= date(@endDate, 'Localtime')";
                 // The user id is bound as a string, so only analyses saved by the current user are
                 // listed.
-                command.Parameters.AddWithValue("@userId", Convert.ToString(LordeNix.Common.CurrentUser.UserID));
+                command.Parameters.AddWithValue("@userId", LordeNix.Common.CurrentUser.UserID);
                 command.Parameters.AddWithValue("@startDate", dateTimePickerStart.Value.ToString("yyyy-MM-dd"));
                 command.Parameters.AddWithValue("@endDate", dateTimePickerEnd.Value.ToString("yyyy-MM-dd"));
 
@@ -95,7 +95,7 @@ namespace ModuleCostStructureAnalyze.UI
                     DataGridViewRow row = dataGridViewAnalyzeResult.Rows[index];
 
                     row.Cells["colAnalyzeName"].Value = record.analyze_name;
-                    row.Cells["colAnalyzDate"].Value = record.analyze_date;
+                    row.Cells["colAnalyzeDate"].Value = record.analyze_date;
 
                     // The double-click handler casts this Tag back to AnalyzeResultRecord, so
                     // every row added to this grid must carry one.

@@ -56,7 +56,7 @@ namespace ModuleCostStructureAnalyze.UI
         /// exactly 1 for the estimate to run.
         /// </summary>
         private Dictionary<string, List<AnalyzeInputTaxpayerTaxrate>>
-            _analyzeImputTaxpayerTaxrateDic = new Dictionary<string, List<AnalyzeInputTaxpayerTaxrate>>();
+            _analyzeInputTaxpayerTaxrateDic = new Dictionary<string, List<AnalyzeInputTaxpayerTaxrate>>();
 
         public FrmCostStructureAnalyze()
         {
@@ -75,7 +75,7 @@ namespace ModuleCostStructureAnalyze.UI
             DataGridViewRow row = null;
 
             dataGridViewCostStructure.Rows.Clear();
-            _analyzeImputTaxpayerTaxrateDic.Clear();
+            _analyzeInputTaxpayerTaxrateDic.Clear();
 
             foreach (CostItemObject costItem in costItems)
             {
@@ -92,7 +92,7 @@ namespace ModuleCostStructureAnalyze.UI
 
                 List<AnalyzeInputTaxpayerTaxrate> analyzeInputTaxpayerTaxrates = new List<AnalyzeInputTaxpayerTaxrate>();
                 // Dictionary.Add throws if two cost items share the same Name.
-                _analyzeImputTaxpayerTaxrateDic.Add(costItem.Name, analyzeInputTaxpayerTaxrates);
+                _analyzeInputTaxpayerTaxrateDic.Add(costItem.Name, analyzeInputTaxpayerTaxrates);
 
                 int taxpayerCount = costItem.TaxrateItem.Taxrates.Count;
                 // The split is rounded to 2 places, and the last taxpayer takes whatever is left
@@ -297,27 +297,27 @@ namespace ModuleCostStructureAnalyze.UI
             AnalyzeInput input = new AnalyzeInput();
 
             // This overload rejects zero, so every header field must be greater than 0.
-            if (false == ChectTextBoxDecimal(textBoxTotalIncome, "含税总收入", 0))
+            if (false == CheckTextBoxDecimal(textBoxTotalIncome, "含税总收入", 0))
                 return;
 
             input.TotalIncome = textBoxTotalIncome.Value;
 
-            if(false == ChectTextBoxDecimal(textBoxRateOfProfit, "利润率", 0))
+            if(false == CheckTextBoxDecimal(textBoxRateOfProfit, "利润率", 0))
                 return;
 
             input.RateOfProfit = textBoxRateOfProfit.Value / 100;
 
-            if(false == ChectTextBoxDecimal(textBoxBusinessTaxrate, "营业税率", 0))
+            if(false == CheckTextBoxDecimal(textBoxBusinessTaxrate, "营业税率", 0))
                 return;
 
             input.BusinessTaxrate = textBoxBusinessTaxrate.Value / 100;
 
-            if(false == ChectTextBoxDecimal(textBoxTaxrate, "税率", 0))
+            if(false == CheckTextBoxDecimal(textBoxTaxrate, "税率", 0))
                 return;
 
             input.Taxrate = textBoxTaxrate.Value / 100;
 
-            if(false == ChectTextBoxDecimal(textBoxPretaxrate, "预征税率", 0))
+            if(false == CheckTextBoxDecimal(textBoxPretaxrate, "预征税率", 0))
                 return;
 
             input.Pretaxrate = textBoxPretaxrate.Value / 100;
@@ -345,7 +345,7 @@ namespace ModuleCostStructureAnalyze.UI
 
                 // The cell overload accepts zero. A zero row is then skipped, and its taxpayer
                 // split is not checked.
-                if (false == ChectTextBoxDecimal(row.Cells[1], string.Format("[{0}]百分比", costItem.Name), 0, out costPercent))
+                if (false == CheckTextBoxDecimal(row.Cells[1], string.Format("[{0}]百分比", costItem.Name), 0, out costPercent))
                     return;
 
                 if (costPercent <= 0)
@@ -417,7 +417,7 @@ namespace ModuleCostStructureAnalyze.UI
             {
                // An unknown key throws, and the exception is turned into null so callers can skip
                // that row.
-               return _analyzeImputTaxpayerTaxrateDic[costItemName];
+               return _analyzeInputTaxpayerTaxrateDic[costItemName];
             }
             catch
             {
@@ -452,7 +452,7 @@ namespace ModuleCostStructureAnalyze.UI
                 // last_insert_rowid() runs in the same command, so ExecuteScalar returns the new
                 // header id that the detail rows refer to.
                 comm.CommandText = @"INSERT INTO app_data_cost_structure_analyze (id, user_id, analyze_name, analyze_date, outputTax, inputTax, totalCostNoTax, businessTaxrate) VALUES (NULL, @userId, @analyzeName, @analyzeDate, @outputTax, @inputTax, @totalCostNoTax, @businessTaxrate); select last_insert_rowid();";
-                comm.Parameters.AddWithValue("@userId", Convert.ToString(Common.CurrentUser.UserID));
+                comm.Parameters.AddWithValue("@userId", Common.CurrentUser.UserID);
                 comm.Parameters.AddWithValue("@analyzeName", analyzeName);
                 // The date is stored as text without a time part.
                 comm.Parameters.AddWithValue("@analyzeDate", DateTime.Now.ToString("yyyy-MM-dd"));
@@ -474,7 +474,7 @@ namespace ModuleCostStructureAnalyze.UI
                         comm.Parameters.Clear();
                         comm.CommandText = "INSERT INTO app_data_cost_structure_analyze_row (analyze_id, rowName, afterChange, beforeChange, isPercent) VALUES (@analyzeId, @rowName, @afterChange, @beforeChange, @isPercent)";
                         comm.Parameters.AddWithValue("@analyzeId", id);
-                        comm.Parameters.AddWithValue("@rowName", Convert.ToString(row.Name));
+                        comm.Parameters.AddWithValue("@rowName", row.Name);
                         comm.Parameters.AddWithValue("@afterChange", row.AfterChange);
                         comm.Parameters.AddWithValue("@beforeChange", row.BeforeChange);
                         // The bool is stored as 0 or 1.
@@ -505,7 +505,7 @@ namespace ModuleCostStructureAnalyze.UI
         /// Fails when the value is less than or equal to minValue. It marks the box red and focuses
         /// it.
         /// </summary>
-        private bool ChectTextBoxDecimal(LordeNix.Controls.ThousandPointsTextBox textBox, string dataName, decimal minValue)
+        private bool CheckTextBoxDecimal(LordeNix.Controls.ThousandPointsTextBox textBox, string dataName, decimal minValue)
         {
             if(textBox.Value <= minValue)
             {
@@ -522,7 +522,7 @@ namespace ModuleCostStructureAnalyze.UI
         /// Expects text such as "25%". An empty cell or a lone "%" is rejected, and values below
         /// minValue fail. outValue is in percent units, not a fraction.
         /// </summary>
-        private bool ChectTextBoxDecimal(DataGridViewCell cell, string dataName, decimal minValue,out decimal outValue)
+        private bool CheckTextBoxDecimal(DataGridViewCell cell, string dataName, decimal minValue,out decimal outValue)
         {
             string value = Convert.ToString(cell.Value);
 

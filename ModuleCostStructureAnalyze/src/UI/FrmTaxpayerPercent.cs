@@ -110,7 +110,7 @@ namespace ModuleCostStructureAnalyze.UI
             }
 
             DataGridViewRow row = null;
-            decimal sun = 0;
+            decimal sum = 0;
             // The total uses each value rounded to a whole number, so 33.5 counts as 34. It can
             // therefore differ from the unrounded sum checked in btnOk_Click.
             for (int i = 0; i < this.dataGridViewTaxpayer.Rows.Count - 1; i++)
@@ -119,7 +119,7 @@ namespace ModuleCostStructureAnalyze.UI
                 decimal value = 0;
                 string rowValue = Convert.ToString(row.Cells["colCostPercent"].Value).Replace("%", "");
                 decimal.TryParse(rowValue, out value);
-                sun += decimal.Round(value);
+                sum += decimal.Round(value);
             }
 
             if (this.dataGridViewTaxpayer.Rows.Count > 0)
@@ -129,7 +129,7 @@ namespace ModuleCostStructureAnalyze.UI
                 // overwritten with the sum.
                 if (null == row.Tag)
                 {
-                    row.Cells["colCostPercent"].Value = string.Format("{0}%", sun);
+                    row.Cells["colCostPercent"].Value = string.Format("{0}%", sum);
                 }
             }
         }
