@@ -16,18 +16,18 @@ namespace LordeNix.Tools {
         public const int LOG_LEVEL4 = 4;
         public const int LOG_LEVEL5 = 5;
         
-        private static Dictionary<string, Log> _logDictionary = new Dictionary<string, Log>();        //å·²ç»æå¼çlog
+        private static Dictionary<string, Log> _logDictionary = new Dictionary<string, Log>();
                 
-        private string _logPath = null;             //logè·¯å¾
-        private string _logFileHeader = null;       //logæä»¶å¤´ï¼ä¸åå«è·¯å¾å¨åæä»¶åï¼
-        private int _logFileALiveDays = 0;          //ä¿çæå¤©æ°
-        private int _logFileLevel= 0;               //log çº§å«
-        private int _logMaxSize = 0;                //logæä»¶æå¤§å°ºå¯¸ï¼Mbyte
-        private int _logMaxSizeInByte = 0;          //logæä»¶æå¤§å°ºå¯¸ï¼byte
+        private string _logPath = null;
+        private string _logFileHeader = null;
+        private int _logFileALiveDays = 0;
+        private int _logFileLevel= 0;
+        private int _logMaxSize = 0;
+        private int _logMaxSizeInByte = 0;
           
-        private StreamWriter _log = null;           //æä»¶å¥æµ
-        private DateTime _logDate;                  //å½åæä»¶å¯¹åºæ¥æ
-        private String _logFileName = null;         //å½åæä»¶å
+        private StreamWriter _log = null;
+        private DateTime _logDate;
+        private String _logFileName = null;
   
         private object _lockObject = null;
 
@@ -114,12 +114,6 @@ namespace LordeNix.Tools {
             logAdd(logHead, s.ToString(), logLevel);
         }
         
-        /// <summary>
-        /// svcGAlog: èµæºç®¡çåçå±æ¥å¿ï¿½?
-        /// 
-        /// </summary>
-        /// <param name="logHead">æ¥å¿å¤´ï¼è¡¨æ¥å¿ç±»åç¸å³ä¿¡æ¯ï¼é¿åº¦ä¸å®ï¿½?</param>
-        /// <param name="logMsg">æ¥å¿æ¶æ¯ï¼æ ¼å¼ä¸å®</param>
         public void logAdd(string logHead, string logMsg, int logLevel) {
             // Messages below the configured level are dropped before taking the lock. The
             // two-argument overload always logs at level 5, the highest.
@@ -149,11 +143,9 @@ namespace LordeNix.Tools {
         private void CheckLogDate() {
             DateTime now = System.DateTime.Now;            
             
-            //å¢ä»ä»¶
             if (now.Year == _logDate.Year && now.Month == _logDate.Month && now.Day == _logDate.Day)
                 return;
 
-            //è¿ä¸æ¯æ°çä¸å¹´
             if (null != _log) {
                 _log.Close();
                 _log = null;
@@ -161,7 +153,6 @@ namespace LordeNix.Tools {
             _logDate = new DateTime(now.Year, now.Month, now.Day);
             CreateLogFile();
 
-            //æ¸é¤è¿æçlogæä»¶
             CleanOldLogFile();
         }
 
@@ -172,11 +163,11 @@ namespace LordeNix.Tools {
         }
 
         private bool CreateLogFile() {
-            _logFileName = GenerateLogFileName(_logDate);   //æ µå®æä»¶å          
-            CheckLogPath();                                 //æ¾ä¸å°æä»¶å¤¹åæå»ºæä»¶å¤¹
+            _logFileName = GenerateLogFileName(_logDate);
+            CheckLogPath();
             // Append mode lets a restart on the same day keep writing to that day's file.
             // Encoding.Default is the system ANSI code page.
-            _log = new StreamWriter(_logFileName, true, Encoding.Default);   //ç¨æ­£ç¡®çæä»¶åæå¼æä»¶
+            _log = new StreamWriter(_logFileName, true, Encoding.Default);
             if (null == _log)
                 return false;
 
@@ -194,7 +185,6 @@ namespace LordeNix.Tools {
             for (int i = 0; i < fiList.Length; i ++) {
                 FileInfo fi = fiList[i] as FileInfo;
                 if (null != fi) {
-                    //æ¯ä¸ä¸ªæä»¶
                     if (IsOldLogFile(fi.Name)) {
                         File.Delete(fi.FullName);
                     }
@@ -202,19 +192,15 @@ namespace LordeNix.Tools {
             }
         }
 
-        //å¤æ­æä»¶åæ¯ä¸æ¯æè¿çlog
         private bool IsOldLogFile(string logFileName) {
             // Zero or fewer keep-days means nothing is ever deleted.
             if (!(_logFileALiveDays > 0))
                 return false;
 
-            //æ æï¿½?
             if (!logFileName.StartsWith(_logFileHeader))
                 return false;
-            //é¿åº¦ä¸è¶³
             if (logFileName.Length < _logFileHeader.Length + 13)
                 return false;
-            //è·åæéï¿½?
             string logDate = logFileName.Substring(_logFileHeader.Length + 1,8);
             DateTime logFileDate;
             // A file that starts with the header but has no date in the date position is not
@@ -228,14 +214,12 @@ namespace LordeNix.Tools {
             catch {
                 return false;
             }
-            //æ¯è¾æ¥æ
             if ((_logDate - logFileDate).Days > _logFileALiveDays)
                 return true;
 
             return false;
         }
 
-        //æ£æ¥è·¯å¾ï¼éè¦ä¾æ¬¡åå»ºä¸å­å¨çæä»¶å¤¹
         private void CheckLogPath() {
             // Each ancestor folder is created in turn. For C:\a\b\ the checks are C:\, then C:\a\,
             // then C:\a\b\.
@@ -261,7 +245,6 @@ namespace LordeNix.Tools {
             // Once the file passes the limit, it is deleted and started again, so that day's
             // earlier entries are gone.
             if (f.Length > _logMaxSizeInByte) {
-                //é¿åº¦å¤§ï¿½?ï¼éæ°å»ºä¸ä¸ªæä»¶
                 _log.Close();
                 _log = null;
 
