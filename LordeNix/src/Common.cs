@@ -235,7 +235,7 @@ namespace LordeNix
                 // path.
                 if (null == _log)
                 {
-                    _log = Log.CreateLog(String.Format("{0}\\log", ApplicationPath), "", 15, 0, 0);
+                    _log = Log.CreateLog(String.Format("{0}\\log", ApplicationPath), "", 15, Log.LOG_LEVEL0, 0);
                 }
                 return _log;
             }
@@ -791,18 +791,18 @@ namespace LordeNix
             byte[] rawdata = md5Hasher.ComputeHash(data);
 
             // Create a string to collect the bytes.
-            string stringBuilder = null;
+            string hashString = null;
 
             // Loop through each byte of the hashed data 
             // and format each one as a hexadecimal string.
             for (int i = 0; i < rawdata.Length; i++)
             {
                 // Gives 32 lower-case hex characters, even for empty input.
-                stringBuilder += rawdata[i].ToString("x2");
+                hashString += rawdata[i].ToString("x2");
             }
 
             // Return the hexadecimal string.
-            return stringBuilder;
+            return hashString;
         }
 
         /// <summary>

@@ -45,8 +45,7 @@ namespace LordeNix.UI
                         // a public parameterless constructor for CreateInstance.
                         if (type.BaseType != null && type.BaseType.Name.CompareTo("ModuleBase") == 0)
                         {
-                            object obj = Activator.CreateInstance(type);
-                            ModuleBase module = obj as ModuleBase;
+                            ModuleBase module = Activator.CreateInstance(type) as ModuleBase;
                             CreateModuleButton(module);
                         }
                     }
